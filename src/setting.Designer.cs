@@ -272,7 +272,7 @@ namespace AtlasHardDriveLED
             this.browserWarnChk.Name = "browserWarnChk";
             this.browserWarnChk.Size = new System.Drawing.Size(136, 17);
             this.browserWarnChk.TabIndex = 14;
-            this.browserWarnChk.Text = "Ignore brower warnings";
+            this.browserWarnChk.Text = "Ignore browser warnings";
             this.browserWarnChk.UseVisualStyleBackColor = false;
             // 
             // Setting

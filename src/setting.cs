@@ -137,13 +137,13 @@ namespace AtlasHardDriveLED
             ToolTip1.SetToolTip(BtnDefault, "Resets settings back to default.");
             ToolTip1.SetToolTip(LangSelect, "Select the desired language.");
             ToolTip1.SetToolTip(ThemeSelect, "Select the desired theme.");
-            ToolTip1.SetToolTip(instancesChkBox, "Checking this will let you run multiple copies of "+appName+"on this computer.");
+            ToolTip1.SetToolTip(instancesChkBox, "Checking this will let you run multiple copies of "+appName+" on this computer.");
             Start();
         }
 
         /// <summary>
         /// Fills the drive list from WMI and sets every control from the saved settings. It then
-        /// brings the startUp field in line with the Run registry key. Setting the Checked values
+        /// brings ChkStartup and boolStartUp in line with the Run registry key. Setting the Checked values
         /// here fires the CheckedChanged handlers. Those handlers set save and the matching mod
         /// flags, so closing the form writes the loaded values back even when the user changed
         /// nothing.
@@ -213,7 +213,7 @@ namespace AtlasHardDriveLED
                 }
                 else
                 {
-                    startUp = false;
+                    Properties.Settings.Default.boolStartUp = ChkStartup.Checked = false;
                     SaveSettings();
                 }
             }
@@ -224,7 +224,7 @@ namespace AtlasHardDriveLED
                 }
                 else
                 {
-                    startUp = true;
+                    Properties.Settings.Default.boolStartUp = ChkStartup.Checked = true;
                     SaveSettings();
                 }
             }
