@@ -1,0 +1,75 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace AtlasHardDriveLED.Tests
+{
+    public class SmartTests : FormTests
+    {
+        private static Smart Open()
+        {
+            var form = new Smart();
+            form.Show();
+            return form;
+        }
+
+        [Fact]
+        public void ListsTheInternalDrivesWithTheirStatus()
+        {
+            Properties.Settings.Default.theme = "Light";
+            using (Smart form = Open())
+            {
+                var models = Find<RichTextBox>(form, "rtxtDriveModels");
+                Assert.Equal("1. Sample SSD 512GB: \n2. Sample HDD 2TB: \n", models.Text);
+                Assert.Equal("OK\nBAD\n", form.Controls["rtxtIsOk"].Text);
+                Assert.Equal(Color.FromArgb(249, 249, 249).ToArgb(), models.BackColor.ToArgb());
+                Assert.Equal("Noto Mono", models.Font.FontFamily.Name);
+            }
+        }
+
+        [Fact]
+        public void ShowsTheErrorWhenWmiFails()
+        {
+            Environment.SetEnvironmentVariable("WMI_REPOSITORY", TemporaryFolder());
+            using (Smart form = Open())
+                Assert.Equal("Error: Invalid namespace", form.Controls["rtxtDriveModels"].Text);
+        }
+
+        [Fact]
+        public void DetailsRunsSmartHddAndWaitsForIt()
+        {
+            Environment.CurrentDirectory = TemporaryFolder();
+            File.WriteAllText("AtlasSmartHDD.exe", "#!/bin/sh\nsleep 1\ntouch ran\n");
+            Process.Start("chmod", "+x AtlasSmartHDD.exe").WaitForExit();
+            using (Smart form = Open())
+                Find<Button>(form, "DetailBtn").PerformClick();
+            Assert.True(File.Exists("ran"));
+        }
+
+        [Fact]
+        public void DetailsWithoutSmartHddSaysItCannotBeFound()
+        {
+            Environment.CurrentDirectory = TemporaryFolder();
+            string message = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null)
+                    return;
+                message = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                box.Close();
+            };
+            timer.Start();
+            using (Smart form = Open())
+                Find<Button>(form, "DetailBtn").PerformClick();
+            timer.Dispose();
+            Assert.Equal("Smart HDD cannot be found. Please contact the " + AppName + " team.", message);
+        }
+    }
+}
