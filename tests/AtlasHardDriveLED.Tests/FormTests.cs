@@ -17,7 +17,12 @@ namespace AtlasHardDriveLED.Tests
         /// The product and company name that the windows show: the assembly's name.
         /// </summary>
         protected const string AppName = "AtlasHardDriveLED";
-        protected static readonly string SampleRepository = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wmi");
+        private static readonly string SampleRepository = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wmi");
+        /// <summary>
+        /// Mono shares one cache of a key's values among the handles opened on it only while one of
+        /// them stays open, so the tests keep theirs open, as the windows do.
+        /// </summary>
+        private static readonly RegistryKey Run = Registry.CurrentUser.CreateSubKey(RunKey);
         private readonly string workingDirectory = Environment.CurrentDirectory;
 
         protected FormTests()
@@ -37,12 +42,6 @@ namespace AtlasHardDriveLED.Tests
             SetRunValue(null);
             Environment.SetEnvironmentVariable("WMI_REPOSITORY", SampleRepository);
         }
-
-        /// <summary>
-        /// Mono shares one cache of a key's values among the handles opened on it only while one of
-        /// them stays open, so the tests keep theirs open, as the windows do.
-        /// </summary>
-        private static readonly RegistryKey Run = Registry.CurrentUser.CreateSubKey(RunKey);
 
         protected static object RunValue
         {
