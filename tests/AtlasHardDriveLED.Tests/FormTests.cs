@@ -63,6 +63,16 @@ namespace AtlasHardDriveLED.Tests
             return folder;
         }
 
+        /// <summary>
+        /// Opens a window as the program does, which runs its Load handler.
+        /// </summary>
+        protected static T Open<T>() where T : Form, new()
+        {
+            var form = new T();
+            form.Show();
+            return form;
+        }
+
         protected static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls[name];

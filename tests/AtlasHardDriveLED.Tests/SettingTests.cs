@@ -12,13 +12,6 @@ namespace AtlasHardDriveLED.Tests
         private static readonly Color DarkText = Color.FromArgb(27, 27, 29);
         private static readonly Color LightText = Color.FromArgb(249, 249, 249);
 
-        private static Setting Open()
-        {
-            var form = new Setting();
-            form.Show();
-            return form;
-        }
-
         private static void Choose(Form form, string comboBox, string item)
         {
             var box = Find<ComboBox>(form, comboBox);
@@ -40,7 +33,7 @@ namespace AtlasHardDriveLED.Tests
             Properties.Settings.Default.boolAutoUpdate = true;
             Properties.Settings.Default.allowMultiple = true;
             Properties.Settings.Default.driveSelect = "1 D:";
-            using (Setting form = Open())
+            using (Setting form = Open<Setting>())
             {
                 AssertTheme(form, LightText, DarkText);
                 Assert.False(Find<CheckBox>(form, "ChkStartup").Checked);
@@ -58,13 +51,13 @@ namespace AtlasHardDriveLED.Tests
         public void OpenBringsLoadOnStartupInLineWithTheRunValue()
         {
             Properties.Settings.Default.boolStartUp = true;
-            using (Setting form = Open())
+            using (Setting form = Open<Setting>())
                 Assert.False(Find<CheckBox>(form, "ChkStartup").Checked);
             Properties.Settings.Default.Reload();
             Assert.False(Properties.Settings.Default.boolStartUp);
 
             SetRunValue(Application.ExecutablePath);
-            using (Setting form = Open())
+            using (Setting form = Open<Setting>())
                 Assert.True(Find<CheckBox>(form, "ChkStartup").Checked);
             Properties.Settings.Default.Reload();
             Assert.True(Properties.Settings.Default.boolStartUp);
@@ -73,7 +66,7 @@ namespace AtlasHardDriveLED.Tests
         [Fact]
         public void DoneSavesTheChangesAndOpenShowsThemAgain()
         {
-            using (Setting form = Open())
+            using (Setting form = Open<Setting>())
             {
                 Find<CheckBox>(form, "ChkStartup").Checked = true;
                 Find<CheckBox>(form, "ChkAutoUpdate").Checked = true;
@@ -90,7 +83,7 @@ namespace AtlasHardDriveLED.Tests
             Assert.Equal("Light", Properties.Settings.Default.theme);
             Assert.Equal("0 C:", Properties.Settings.Default.driveSelect);
 
-            using (Setting form = Open())
+            using (Setting form = Open<Setting>())
             {
                 AssertTheme(form, LightText, DarkText);
                 Assert.True(Find<CheckBox>(form, "ChkAutoUpdate").Checked);
@@ -107,7 +100,7 @@ namespace AtlasHardDriveLED.Tests
         [Fact]
         public void ChoosingAThemeRestylesTheWindowAtOnce()
         {
-            using (Setting form = Open())
+            using (Setting form = Open<Setting>())
             {
                 Choose(form, "ThemeSelect", "Light");
                 AssertTheme(form, LightText, DarkText);
@@ -125,7 +118,7 @@ namespace AtlasHardDriveLED.Tests
             Properties.Settings.Default.theme = "Light";
             Properties.Settings.Default.driveSelect = "1 D:";
             SetRunValue(Application.ExecutablePath);
-            using (Setting form = Open())
+            using (Setting form = Open<Setting>())
             {
                 Find<Button>(form, "BtnDefault").PerformClick();
                 Assert.Null(RunValue);
@@ -143,7 +136,7 @@ namespace AtlasHardDriveLED.Tests
         [Fact]
         public void RefreshListsTheDrivesAgainWithoutDuplicates()
         {
-            using (Setting form = Open())
+            using (Setting form = Open<Setting>())
             {
                 string repository = TemporaryFolder();
                 Directory.CreateDirectory(Path.Combine(repository, "root"));
@@ -159,13 +152,10 @@ namespace AtlasHardDriveLED.Tests
         public void ALeftPressOnEitherWindowStartsADrag()
         {
             var press = new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0);
-            using (Setting form = Open())
+            using (Setting form = Open<Setting>())
                 Raise(form, "OnMouseDown", press);
-            using (var form = new Smart())
-            {
-                form.Show();
+            using (Smart form = Open<Smart>())
                 Raise(form, "OnMouseDown", press);
-            }
         }
     }
 }

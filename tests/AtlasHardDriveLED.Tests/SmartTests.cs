@@ -11,18 +11,11 @@ namespace AtlasHardDriveLED.Tests
 {
     public class SmartTests : FormTests
     {
-        private static Smart Open()
-        {
-            var form = new Smart();
-            form.Show();
-            return form;
-        }
-
         [Fact]
         public void ListsTheInternalDrivesWithTheirStatus()
         {
             Properties.Settings.Default.theme = "Light";
-            using (Smart form = Open())
+            using (Smart form = Open<Smart>())
             {
                 var models = Find<RichTextBox>(form, "rtxtDriveModels");
                 Assert.Equal("1. Sample SSD 512GB: \n2. Sample HDD 2TB: \n", models.Text);
@@ -36,7 +29,7 @@ namespace AtlasHardDriveLED.Tests
         public void ShowsTheErrorWhenWmiFails()
         {
             Environment.SetEnvironmentVariable("WMI_REPOSITORY", TemporaryFolder());
-            using (Smart form = Open())
+            using (Smart form = Open<Smart>())
                 Assert.Equal("Error: Invalid namespace", form.Controls["rtxtDriveModels"].Text);
         }
 
@@ -46,7 +39,7 @@ namespace AtlasHardDriveLED.Tests
             Environment.CurrentDirectory = TemporaryFolder();
             File.WriteAllText("AtlasSmartHDD.exe", "#!/bin/sh\nsleep 1\ntouch ran\n");
             Process.Start("chmod", "+x AtlasSmartHDD.exe").WaitForExit();
-            using (Smart form = Open())
+            using (Smart form = Open<Smart>())
                 Find<Button>(form, "DetailBtn").PerformClick();
             Assert.True(File.Exists("ran"));
         }
@@ -66,7 +59,7 @@ namespace AtlasHardDriveLED.Tests
                 box.Close();
             };
             timer.Start();
-            using (Smart form = Open())
+            using (Smart form = Open<Smart>())
                 Find<Button>(form, "DetailBtn").PerformClick();
             timer.Dispose();
             Assert.Equal("Smart HDD cannot be found. Please contact the " + AppName + " team.", message);
