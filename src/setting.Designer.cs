@@ -18,6 +18,17 @@ namespace AtlasHardDriveLED
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing)
+            {
+                key?.Close();
+                customFont?.Dispose();
+                headerFont?.Dispose();
+                header2Font?.Dispose();
+                fonts.Dispose();
+                RemoveFontMemResourceEx(fontHandle);
+                System.Runtime.InteropServices.Marshal.FreeCoTaskMem(data);
+                data = System.IntPtr.Zero;
+            }
         }
 
         #region Windows Form Designer generated code

@@ -16,6 +16,8 @@ namespace AtlasHardDriveLED
             IntPtr pdv,
             [In] ref uint pcFonts
         );
+        [DllImport("gdi32.dll")]
+        private static extern bool RemoveFontMemResourceEx(IntPtr h);
         #endregion
         #region Window Drag
         [DllImport("user32.dll")]
@@ -63,6 +65,9 @@ namespace AtlasHardDriveLED
 
         //Set Private font
         PrivateFontCollection fonts = new PrivateFontCollection();
+        // The font bytes and the GDI handle of the font, both released in Dispose.
+        System.IntPtr data;
+        System.IntPtr fontHandle;
         public Setting()
         {
             InitializeComponent();
@@ -73,14 +78,14 @@ namespace AtlasHardDriveLED
             #region Setting Font
             // The embedded font bytes are copied to unmanaged memory so that both GDI+
             // (AddMemoryFont) and GDI (AddFontMemResourceEx) can load them. Registering with GDI
-            // as well lets controls that draw through GDI text use the family.
+            // as well lets controls that draw through GDI text use the family. The collection reads
+            // the buffer for as long as it exists, so the buffer is freed in Dispose, after it.
             byte[] fontdata = Properties.Resources.blizzard;
-            System.IntPtr data = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(fontdata.Length);
+            data = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(fontdata.Length);
             System.Runtime.InteropServices.Marshal.Copy(fontdata, 0, data, fontdata.Length);
             uint cFonts = 0;
             fonts.AddMemoryFont(data, Properties.Resources.blizzard.Length);
-            AddFontMemResourceEx(data, (uint)Properties.Resources.blizzard.Length, IntPtr.Zero, ref cFonts);
-            System.Runtime.InteropServices.Marshal.FreeCoTaskMem(data);
+            fontHandle = AddFontMemResourceEx(data, (uint)Properties.Resources.blizzard.Length, IntPtr.Zero, ref cFonts);
 
             // Families[0] assumes the resource holds at least one font family. An empty collection
             // would throw here.

@@ -16,9 +16,12 @@ namespace AtlasHardDriveLED
     {
         private readonly string productName = Application.ProductName;
         private readonly string companyName = Application.CompanyName;
-        private readonly string SmartHDDName = "AtlasSmartHDD.exe";
+        private readonly string SmartHDDName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AtlasSmartHDD.exe");
 
         PrivateFontCollection fonts = new PrivateFontCollection();
+        // The font bytes and the GDI handle of the font, both released in Dispose.
+        private IntPtr data;
+        private IntPtr fontHandle;
         private Font customFont;
         private Font headerFont;
         private Font custom2Font;
@@ -33,17 +36,16 @@ namespace AtlasHardDriveLED
         public Smart()
         {
             InitializeComponent();
-            IntPtr data = Marshal.AllocCoTaskMem(Properties.Resources.blizzard.Length);
+            data = Marshal.AllocCoTaskMem(Properties.Resources.blizzard.Length);
             Marshal.Copy(Properties.Resources.blizzard, 0, data, Properties.Resources.blizzard.Length);
             uint cFonts = 0;
             fonts.AddMemoryFont(data, Properties.Resources.blizzard.Length);
             // Registering the font bytes with GDI as well as with the PrivateFontCollection lets
-            // controls that draw through GDI render it. The buffer is freed only after both calls
-            // have read it.
-            AddFontMemResourceEx(data, (uint)Properties.Resources.blizzard.Length, IntPtr.Zero, ref cFonts);
-            Marshal.FreeCoTaskMem(data);
+            // controls that draw through GDI render it. The collection reads the buffer for as long
+            // as it exists, so the buffer is freed in Dispose, after the collection.
+            fontHandle = AddFontMemResourceEx(data, (uint)Properties.Resources.blizzard.Length, IntPtr.Zero, ref cFonts);
             // Families[0] assumes the resource holds at least one font family. These Font objects
-            // are not disposed by this class.
+            // are disposed in Dispose.
             customFont = new Font(fonts.Families[0], 9);
             headerFont = new Font(fonts.Families[0], 12);
             custom2Font = new Font(fonts.Families[0], 9, FontStyle.Bold);
@@ -70,6 +72,9 @@ namespace AtlasHardDriveLED
         [DllImport("gdi32.dll")]
         private static extern IntPtr AddFontMemResourceEx(IntPtr pbFont, uint cbFont, IntPtr pdv,
             [In] ref uint pcFonts);
+
+        [DllImport("gdi32.dll")]
+        private static extern bool RemoveFontMemResourceEx(IntPtr h);
 
         private void DetailBtn_Click(object sender, EventArgs e)
         {
@@ -239,8 +244,7 @@ namespace AtlasHardDriveLED
             Process process = new Process();
             try
             {
-                // The file is looked up relative to the current working directory, not the
-                // executable's folder.
+                // The file is looked up in the program's folder, whatever the working directory.
                 if (File.Exists(SmartHDDName))
                 {
                     process.StartInfo.FileName = SmartHDDName;
@@ -296,6 +300,16 @@ namespace AtlasHardDriveLED
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing)
+            {
+                customFont.Dispose();
+                headerFont.Dispose();
+                custom2Font.Dispose();
+                fonts.Dispose();
+                RemoveFontMemResourceEx(fontHandle);
+                Marshal.FreeCoTaskMem(data);
+                data = IntPtr.Zero;
+            }
         }
 
         private void InitializeComponent()

@@ -1,7 +1,8 @@
 /*
- * A stand-in for the Win32 calls that the windows make (gdi32.dll AddFontMemResourceEx, user32.dll
- * ReleaseCapture and SendMessage), for running under Mono on Linux, where no window manager takes
- * a window drag from the program and GDI+ alone draws the private font.
+ * A stand-in for the Win32 calls that the windows make (gdi32.dll AddFontMemResourceEx and
+ * RemoveFontMemResourceEx, user32.dll ReleaseCapture and SendMessage), for running under Mono on
+ * Linux, where no window manager takes a window drag from the program and GDI+ alone draws the
+ * private font.
  *
  * Loaded with LD_PRELOAD it also mends a gap of Mono's host: libgdiplus makes the Pango font map
  * of a private font collection before any font is added to the collection, and Pango then never
@@ -15,6 +16,11 @@ void *AddFontMemResourceEx(void *pbFont, unsigned int cbFont, void *pdv, unsigne
 {
     *pcFonts = 1;
     return (void *)1;
+}
+
+int RemoveFontMemResourceEx(void *h)
+{
+    return h != 0;
 }
 
 int ReleaseCapture(void)

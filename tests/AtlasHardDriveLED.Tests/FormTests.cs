@@ -18,11 +18,6 @@ namespace AtlasHardDriveLED.Tests
         /// </summary>
         protected const string AppName = "AtlasHardDriveLED";
         private static readonly string SampleRepository = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wmi");
-        /// <summary>
-        /// Mono shares one cache of a key's values among the handles opened on it only while one of
-        /// them stays open, so the tests keep theirs open, as the windows do.
-        /// </summary>
-        private static readonly RegistryKey Run = Registry.CurrentUser.CreateSubKey(RunKey);
         private readonly string workingDirectory = Environment.CurrentDirectory;
 
         protected FormTests()
@@ -43,17 +38,29 @@ namespace AtlasHardDriveLED.Tests
             Environment.SetEnvironmentVariable("WMI_REPOSITORY", SampleRepository);
         }
 
+        /// <summary>
+        /// Read through a read-only handle: Mono takes every writable handle on a key for the same
+        /// one, so closing the tests' writable handle would close the open window's, and the other
+        /// way round. Set only while no window is open.
+        /// </summary>
         protected static object RunValue
         {
-            get { return Run.GetValue(AppName); }
+            get
+            {
+                using (RegistryKey run = Registry.CurrentUser.OpenSubKey(RunKey))
+                    return run.GetValue(AppName);
+            }
         }
 
         protected static void SetRunValue(string path)
         {
-            if (path == null)
-                Run.DeleteValue(AppName, false);
-            else
-                Run.SetValue(AppName, path);
+            using (RegistryKey run = Registry.CurrentUser.CreateSubKey(RunKey))
+            {
+                if (path == null)
+                    run.DeleteValue(AppName, false);
+                else
+                    run.SetValue(AppName, path);
+            }
         }
 
         protected static string TemporaryFolder()

@@ -34,20 +34,27 @@ namespace AtlasHardDriveLED.Tests
         }
 
         [Fact]
-        public void DetailsRunsSmartHddAndWaitsForIt()
+        public void DetailsRunsSmartHddBesideTheProgramAndWaitsForIt()
         {
-            Environment.CurrentDirectory = TemporaryFolder();
-            File.WriteAllText("AtlasSmartHDD.exe", "#!/bin/sh\nsleep 1\ntouch ran\n");
-            Process.Start("chmod", "+x AtlasSmartHDD.exe").WaitForExit();
-            using (Smart form = Open<Smart>())
-                Find<Button>(form, "DetailBtn").PerformClick();
+            Assert.Null(ClickDetails("#!/bin/sh\nsleep 1\ntouch ran\n"));
             Assert.True(File.Exists("ran"));
         }
 
         [Fact]
         public void DetailsWithoutSmartHddSaysItCannotBeFound()
         {
+            Assert.Equal("Smart HDD cannot be found. Please contact the " + AppName + " team.", ClickDetails(null));
+        }
+
+        /// <summary>
+        /// Clicks Details from another working directory, with the given script, or nothing, in
+        /// place of the AtlasSmartHDD.exe built beside the program, and returns the message shown.
+        /// </summary>
+        private static string ClickDetails(string script)
+        {
+            string smartHdd = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AtlasSmartHDD.exe");
             Environment.CurrentDirectory = TemporaryFolder();
+            File.Move(smartHdd, "built.exe");
             string message = null;
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (sender, e) =>
@@ -58,11 +65,24 @@ namespace AtlasHardDriveLED.Tests
                 message = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
                 box.Close();
             };
-            timer.Start();
-            using (Smart form = Open<Smart>())
-                Find<Button>(form, "DetailBtn").PerformClick();
-            timer.Dispose();
-            Assert.Equal("Smart HDD cannot be found. Please contact the " + AppName + " team.", message);
+            try
+            {
+                if (script != null)
+                {
+                    File.WriteAllText(smartHdd, script);
+                    Process.Start("chmod", "+x \"" + smartHdd + "\"").WaitForExit();
+                }
+                timer.Start();
+                using (Smart form = Open<Smart>())
+                    Find<Button>(form, "DetailBtn").PerformClick();
+            }
+            finally
+            {
+                timer.Dispose();
+                File.Delete(smartHdd);
+                File.Move("built.exe", smartHdd);
+            }
+            return message;
         }
     }
 }
