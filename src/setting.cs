@@ -28,7 +28,7 @@ namespace AtlasHardDriveLED
         /// These are the Win32 message code for a non-client left-button press and the hit-test
         /// code for the caption. Setting_MouseDown sends them together to start a window drag.
         /// </summary>
-        public const int WMNCLBUTTONDOWN = 0xA1;
+        public const int WM_NCLBUTTONDOWN = 0xA1;
         public const int HTCAPTION = 0x2;
         #endregion
         #region Font Settings
@@ -247,7 +247,7 @@ namespace AtlasHardDriveLED
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(Handle, WMNCLBUTTONDOWN, HTCAPTION, 0);
+                SendMessage(Handle, WM_NCLBUTTONDOWN, HTCAPTION, 0);
             }
         }
         /// <summary>

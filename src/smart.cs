@@ -269,7 +269,7 @@ namespace AtlasHardDriveLED
             process.Dispose();
         }
 
-        public const int WMNCLBUTTONDOWN = 0xA1;
+        public const int WM_NCLBUTTONDOWN = 0xA1;
         public const int HTCAPTION = 0x2;
 
         [DllImportAttribute("user32.dll")]
@@ -286,7 +286,7 @@ namespace AtlasHardDriveLED
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(this.Handle, WMNCLBUTTONDOWN, HTCAPTION, 0);
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HTCAPTION, 0);
             }
             // Focus is moved to the Close button after each press, so the read-only text boxes do
             // not keep a caret.
