@@ -107,9 +107,9 @@ namespace AtlasHardDriveLED
                     string tag = drive["Tag"].ToString().Trim();
                     // Win32_PhysicalMedia rows are joined to drives by Tag equal to DeviceID,
                     // ignoring case. Rows with no matching drive are ignored.
-                    var theHDDX = lstDrives.FirstOrDefault(d => d.DeviceId.Equals(tag, StringComparison.InvariantCultureIgnoreCase));
-                    if (theHDDX != null)
-                        theHDDX.Serial = drive["SerialNumber"] == null ? "None" : drive["SerialNumber"].ToString().Trim();
+                    var theHDD = lstDrives.FirstOrDefault(d => d.DeviceId.Equals(tag, StringComparison.InvariantCultureIgnoreCase));
+                    if (theHDD != null)
+                        theHDD.Serial = drive["SerialNumber"] == null ? "None" : drive["SerialNumber"].ToString().Trim();
                 }
                 physicalMediaQuery.Dispose();
 
@@ -216,15 +216,15 @@ namespace AtlasHardDriveLED
                 query.Dispose();
 
                 int index = 1;
-                foreach (HDD mdl in lstDrives)
+                foreach (HDD hdd in lstDrives)
                 {
                     // Drives whose InterfaceType is exactly "USB" are left out of the list and do
                     // not take a number. The two text boxes get one line each per drive so their
                     // rows stay aligned.
-                    if (mdl.Type != "USB")
+                    if (hdd.Type != "USB")
                     {
-                        rtxtDriveModels.Text += (index.ToString() + ". " + mdl.Model + ": ");
-                        rtxtIsOk.Text += ((mdl.IsOK) ? "OK" : "BAD");
+                        rtxtDriveModels.Text += (index.ToString() + ". " + hdd.Model + ": ");
+                        rtxtIsOk.Text += ((hdd.IsOK) ? "OK" : "BAD");
                         rtxtDriveModels.Text += Environment.NewLine;
                         rtxtIsOk.Text += Environment.NewLine;
                         index++;
